@@ -29,6 +29,17 @@ namespace cwPhotoReader.Tests
         }
 
         [Fact]
+        public void GetInfo_TableRowsHoldTheirSizes()
+        {
+            ModelPhotoSize row800 = PhotoSizePool.GetInfo(50);
+            Assert.Equal(800, row800.PhotoWidth);
+            Assert.Equal(600, row800.PhotoHeight);
+
+            ModelPhotoPPI print30 = PhotoSizePool.GetInfo(600).PhotoPPI.Single(p => p.PaperSizeTitle == "30\"(20×30)");
+            Assert.Equal(100, print30.PhotoPPI);
+        }
+
+        [Fact]
         public void PPiRecoder_RowsAscendingWithAllPaperSizes()
         {
             List<ModelPhotoSize> rows = PhotoSizePool.PPiRecoder();

@@ -40,7 +40,7 @@ namespace cwPhotoReader
 
             //800×600    5mp     50万有效像素    形状因子21.2
             int[] photoppi2 = { 160, 133, 114, 100, 80, 67, 57, 50, 44, 40, 27, 24, 34, 48, 68, 96, 137 };
-            infos.Add(new ModelPhotoSize(50, 680, 800,SetPPI(photoppi2)));
+            infos.Add(new ModelPhotoSize(50, 600, 800,SetPPI(photoppi2)));
 
             //1.024×0768  2mp   80万有效像素   形状因子19.6
             int[] photoppi3 = { 205, 171, 146, 128, 102, 85, 73, 64, 57, 51, 34, 31, 43, 61, 87, 123, 175 };
@@ -67,7 +67,7 @@ namespace cwPhotoReader
             infos.Add(new ModelPhotoSize(500, 1920, 2560,SetPPI(photoppi8)));
 
             //3000×2000  6mp	600万有效像素		600
-            int[] photoppi9 = { 600, 500, 429, 375, 300, 250, 214, 188, 167, 150, 1014, 91, 128, 181, 256, 362, 514 };
+            int[] photoppi9 = { 600, 500, 429, 375, 300, 250, 214, 188, 167, 150, 100, 91, 128, 181, 256, 362, 514 };
             infos.Add(new ModelPhotoSize(600, 2000, 3000,SetPPI(photoppi9)));
 
             int[] photoppi11 = { 816, 680, 583, 510, 408, 340, 291, 255, 227, 204, 136, 123, 174, 246, 348, 493, 700 };
