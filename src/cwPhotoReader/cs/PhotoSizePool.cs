@@ -20,7 +20,6 @@ namespace cwPhotoReader
                     if (i == 0) {
                         return sizeInfo[0];
                     }
-                    Info = sizeInfo[i-1];
                     return sizeInfo[i - 1];
                 }
             }
